@@ -30,7 +30,7 @@ namespace NS
                         // LAN entries are stored as built TCPIP addresses without querying VISA,
                         // so each one is recorded as Tcpip directly.
                         foreach (var ip in TcpIp.GetNetworkIps(tcpipScanType, vendorFilters))
-                            dict.Add(extVisa.ToVisaString(ip), HardwareInterfaceType.Tcpip);
+                            dict[extVisa.ToVisaString(ip)] = HardwareInterfaceType.Tcpip;
                         break;
 
                     default:
@@ -50,10 +50,7 @@ namespace NS
                         foreach (var resource in resources)
                         {
                             rm.ParseResource(resource, out HardwareInterfaceType interfaceType, out short num, out string rcName, out string alias, out string args);
-                            // Dictionary.Add throws on a duplicate key, so a resource string
-                            // repeated across interface kinds or scans would abort the whole
-                            // search.
-                            dict.Add(resource, interfaceType);
+                            dict[resource] = interfaceType;
                         }
                         break;
                 }

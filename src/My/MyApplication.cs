@@ -1,0 +1,7 @@
+namespace NS.My {
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("MyTemplate", "10.0.0.0")]
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+    internal partial class MyApplication : global::Microsoft.VisualBasic.ApplicationServices.ApplicationBase {
+    }
+}
