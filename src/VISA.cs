@@ -1,6 +1,3 @@
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
-
 using NationalInstruments.VisaNS;
 
 using System;

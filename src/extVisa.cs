@@ -1,5 +1,3 @@
-using NationalInstruments.VisaNS;
-
 namespace NS
 {
     public static class extVisa
