@@ -38,7 +38,7 @@ namespace NS
                             // Any VISA lookup failure, including no matching resources, is
                             // swallowed here, so this interface kind just adds nothing to the
                             // result.
-                            resources.AddRange(rm.FindResources($"{hardwareType.ToString()}?*"));
+                            resources.AddRange(rm.FindResources($"{hardwareType}?*"));
                         }
                         catch (Exception)
                         {
